@@ -20,7 +20,10 @@ namespace HTApp.Utils
                 }
                 loginWindow.SetUrl(url);
                 loginWindow.ShowInTaskbar = true;
-                loginWindow.ShowDialog();
+                if (!loginWindow.IsVisible)
+                {
+                    loginWindow.ShowDialog();
+                }
             });
         }
 
